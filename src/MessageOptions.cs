@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+
+/// <summary>
+/// Serializable so Unity stores these lists in the inspector; each value kind has its own list.
+/// </summary>
+[System.Serializable]
+public class MessageOptions
+{
+	public enum ValueType {None, Object, Text, Numeric, Vector2, Vector3};
+	
+	public List<string> message = new List<string>();
+	public List<ValueType> type = new List<ValueType>();
+	
+	public List<Object> obj = new List<Object>();
+	public List<string> text = new List<string>();
+	public List<float> num = new List<float>();
+	public List<Vector2> vect2 = new List<Vector2>();
+	public List<Vector3> vect3 = new List<Vector3>();
+}
