@@ -43,7 +43,7 @@ public static class Host
 				case "axis": Engine.SetAxis(a[1], Number(a[2])); break;
 				case "spawn" when a[1] == "police": Scenes.SpawnPolice(); break;
 				case "screen": foreach (GUICall call in Engine.Drawn) Console.WriteLine(call); break;
-				case "show": Show(Find(a[1])); break;
+				case "show": Show(Find(string.Join(" ", a.Skip(1)))); break;
 				case "prefs": foreach (var kv in PlayerPrefs.All) Console.WriteLine(kv.Key + " = " + kv.Value.ToString(CultureInfo.InvariantCulture)); break;
 				default: Console.WriteLine("unknown command: " + line.Trim()); break;
 			}
@@ -78,7 +78,7 @@ public static class Host
 		foreach (Transform child in t) Console.WriteLine("  child " + child.name + " active=" + child.gameObject.active);
 		foreach (Component c in o.GetComponents().Where(c => !(c is Transform)))
 		{
-			var fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.DeclaringType != typeof(UnityEngine.Object));
+			var fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Where(f => f.DeclaringType != typeof(UnityEngine.Object));
 			Console.WriteLine("  " + c.GetType().Name + ": " + string.Join(" ", fields.Select(f => f.Name + "=" + Text(f.GetValue(c)))));
 		}
 	}
