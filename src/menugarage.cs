@@ -97,8 +97,8 @@ public class menugarage : MonoBehaviour {
         } else {
             car001 = true;
         }
-        // Cars 2-4 count as owned only when their PlayerPrefs key exists; nothing in this class
-        // writes those keys, so a purchase made below lasts only until the next Start.
+        // Cars 2-4 count as owned only when their PlayerPrefs key exists; the buy zones and the
+        // crystal unlocks below write those keys.
         if (PlayerPrefs.HasKey("car002")) {
             car002 = true;
         } else {
@@ -462,9 +462,10 @@ public class menugarage : MonoBehaviour {
                         // Price check and deduction happen in the same click; with exactly 30
                         // crystals the car unlocks and the balance falls to 0.
                         if (money.crystal1 >= 30) {
-                            // This unlock is held only in the field; the exit button appears on
-                            // the next GUI pass, so leaving takes a second click.
+                            // The unlock is saved like a purchase in the city; the exit button
+                            // appears on the next GUI pass, so leaving takes a second click.
                             car002 = true;
+                            PlayerPrefs.SetFloat("car002", 1);
                             money.crystal1 -= 30;
                         } else {
                             // Too few crystals opens the shop and changes nothing else, so the
@@ -562,6 +563,7 @@ public class menugarage : MonoBehaviour {
                         // crystals leave 0.
                         if (money.crystal1 >= 45) {
                             car003 = true;
+                            PlayerPrefs.SetFloat("car003", 1);
                             money.crystal1 -= 45;
                         } else {
                             shop.shop_active = true;
@@ -647,6 +649,7 @@ public class menugarage : MonoBehaviour {
                         // Car 4 costs 60; with fewer the shop opens instead.
                         if (money.crystal1 >= 60) {
                             car004 = true;
+                            PlayerPrefs.SetFloat("car004", 1);
                             money.crystal1 -= 60;
                         } else {
                             shop.shop_active = true;

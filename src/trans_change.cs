@@ -276,15 +276,15 @@ public class trans_change : MonoBehaviour {
 		
 		if(car04_transbool == 0f){
 			// Car04 does not use wheelcol_up or wheelcol_down. Its three heights are fixed here:
-			// -0.487, -0.625 and -0.693 for levels 0, 1 and 2.
+			// -0.487, -0.693 and -0.487 for levels 0, 1 and 2, as the buy buttons set them.
 			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
 		}
 		
 		if(car04_transbool == 1f){
-			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.625f,0f);
+			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
 		}
 		if(car04_transbool == 2f){
-			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
+			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
 		}
 		
 		if(PlayerPrefs.HasKey("car04_WheelLVL")){
