@@ -35,8 +35,12 @@ public static class Scenes
 		menugarage menu = garage.AddComponent<menugarage>();
 		GameObject mobile = new GameObject("mobileGUI");
 
+		// The cars' and pickups' positions are local to this parent: a local height of -17 is on the ground, and
+		// -20 (world -3) is where ai_b and save take a car for fallen.
+		GameObject city = new GameObject("city");
+		city.transform.position = new Vector3(0, 17, 0);
 		GameObject[] cars = new GameObject[5];
-		for (int i = 1; i <= 4; i++) cars[i] = Car(i);
+		for (int i = 1; i <= 4; i++) (cars[i] = Car(i)).transform.parent = city.transform;
 		cars[1].AddComponent<restartoncar>().btnTexture = new Texture2D("btnTexture");
 
 		load load = loader.AddComponent<load>();
@@ -77,12 +81,13 @@ public static class Scenes
 				Set(tuning, car + "_" + part, t.Find(part).gameObject);
 			Set(tuning, car + "_windowmat", new Material(car + "_window") { color = tuning.akvarium });
 		}
-		for (int i = 5; i <= 7; i++) Set(load, "car0" + i + "prefab", new GameObject("car0" + i).transform);
+		for (int i = 5; i <= 7; i++) Set(load, "car0" + i + "prefab", Child(city, "car0" + i).transform);
 
 		for (int i = 1; i <= 5; i++)
 		{
 			GameObject coin = Trigger("coin" + i);
-			coin.transform.position = new Vector3(1409.787f, -17f, 950f + 30f * i);
+			coin.transform.parent = city.transform;
+			coin.transform.localPosition = new Vector3(1409.787f, -17f, 950f + 30f * i);
 			moneta m = coin.AddComponent<moneta>();
 			m.monetamodel = Child(coin, "coin");
 			m.crystalmodel = Child(coin, "crystal");
@@ -118,7 +123,7 @@ public static class Scenes
 		return car;
 	}
 
-	// The police car as its prefab holds it, put behind the player's car.
+	// The police car as its prefab holds it, put just ahead of the player's car.
 	public static GameObject SpawnPolice()
 	{
 		GameObject police = new GameObject("police") { tag = "police" };
@@ -138,7 +143,7 @@ public static class Scenes
 		Fill(ai);
 
 		GameObject player = GameObject.Find(CarChange.select_car04 ? "car04" : CarChange.select_car03 ? "car03" : CarChange.select_car02 ? "car02" : "car01");
-		police.transform.position = player.transform.position - player.transform.forward * 8f;
+		police.transform.position = player.transform.position + player.transform.forward * 6f;
 		police.transform.rotation = player.transform.rotation;
 		return police;
 	}
