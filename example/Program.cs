@@ -76,7 +76,7 @@ public static class Host
 		Transform t = o.transform;
 		Console.WriteLine(o.name + " tag=" + o.tag + " active=" + o.active + " position=" + t.position + " local=" + t.localPosition + " rotation=" + t.rotation.eulerAngles);
 		foreach (Transform child in t) Console.WriteLine("  child " + child.name + " active=" + child.gameObject.active);
-		foreach (Component c in o.GetComponents().Where(c => !(c is Transform)))
+		foreach (Component c in o.GetComponents<Component>().Where(c => !(c is Transform)))
 		{
 			var fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Where(f => f.DeclaringType != typeof(UnityEngine.Object));
 			Console.WriteLine("  " + c.GetType().Name + ": " + string.Join(" ", fields.Select(f => f.Name + "=" + Text(f.GetValue(c)))));

@@ -89,18 +89,16 @@ public class RuleTests
 	public void Car04SuspensionComesBackAtTheHeightBought()
 	{
 		Start();
-		Do("enter tyres car04");
-		Host.Wait(0.1f);
-		Click(400, 425); // "Поднять"
-		Near(-0.693f, Local("car04/wheelcol").y);
-		Restart();
-		Near(-0.693f, Local("car04/wheelcol").y);
-		Do("enter tyres car04");
-		Host.Wait(0.1f);
-		Click(400, 495); // "Опустить"
-		Near(-0.487f, Local("car04/wheelcol").y);
-		Restart();
-		Near(-0.487f, Local("car04/wheelcol").y);
+		// "Поднять", then "Опустить"
+		foreach ((float buttonY, float height) in new[] { (425f, -0.693f), (495f, -0.487f) })
+		{
+			Do("enter tyres car04");
+			Host.Wait(0.1f);
+			Click(400, buttonY);
+			Near(height, Local("car04/wheelcol").y);
+			Restart();
+			Near(height, Local("car04/wheelcol").y);
+		}
 	}
 
 	[Fact]
