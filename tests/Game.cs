@@ -57,6 +57,18 @@ static class Game
 		Click(b.rect.x + b.rect.width / 2, b.rect.y + b.rect.height / 2);
 	}
 
+	// Opens the garage and pages on to the given car (1 to 4).
+	public static void OpenGarage(int page)
+	{
+		Press("button_garage");
+		Host.Wait(0.1f);
+		for (int i = 1; i < page; i++)
+		{
+			Press("GUIGarage_next");
+			Host.Wait(0.1f);
+		}
+	}
+
 	public static bool Drawn(string imageOrText)
 	{
 		return Engine.Drawn.Any(c => (c.image != null ? c.image.name : c.text) == imageOrText);

@@ -105,8 +105,7 @@ public class JobTests
 	{
 		Start();
 		money.crystal1 = 30;
-		Press("button_garage");
-		Host.Wait(0.1f);
+		OpenGarage(1);
 		Assert.False(Get<CarControllerV2>("car01").enabled);
 		Assert.False(Obj("car01/EngineSound").active);
 		Near(new Vector3(989.29f, -16.10f, 697.23f), Local("car01"));

@@ -148,12 +148,7 @@ public class RuleTests
 	{
 		Start();
 		Vector3 spot = new Vector3(989.29f, -16.10f, 697.23f);
-		Press("button_garage");
-		Host.Wait(0.1f);
-		Press("GUIGarage_next");
-		Host.Wait(0.1f);
-		Press("GUIGarage_next");
-		Host.Wait(0.1f);
+		OpenGarage(3);
 		Near(spot, Local("car03"));
 		Near(new Vector3(-318.02f, -17, 900), Local("car01"));
 		Near(new Vector3(1415.93f, -16.71f, 1942.24f), Local("car02"));
@@ -168,12 +163,7 @@ public class RuleTests
 	{
 		Start();
 		money.crystal1 = 44;
-		Press("button_garage");
-		Host.Wait(0.1f);
-		Press("GUIGarage_next");
-		Host.Wait(0.1f);
-		Press("GUIGarage_next");
-		Host.Wait(0.1f);
+		OpenGarage(3);
 		Press("GUIGarage_exit"); // car 3 costs 45
 		Assert.True(shop.shop_active);
 		Assert.Equal(44, money.crystal1);
