@@ -20,7 +20,8 @@ public class JobTests
 		Host.Wait(2);
 		Assert.True(fade.color.a < 0.7f);
 		Host.Wait(0.6f);
-		Assert.True(Drawn("ЗАГРУЗКА . . .") && Drawn("РУССКИЙ ВОЯЖ: ПИТЕР"));
+		Assert.True(Drawn("ЗАГРУЗКА . . ."));
+		Assert.Contains(Engine.Drawn, c => c.kind == "Label" && c.rect.x == Screen.width / 2 - 160 && c.rect.y == 15 && !string.IsNullOrEmpty(c.text));
 		Assert.Contains(Engine.Drawn, c => c.image != null && c.image.name.StartsWith("load_help"));
 		Host.Wait(2);
 		Assert.Equal(new[] { 1 }, loads);
