@@ -364,6 +364,7 @@ public class menugarage : MonoBehaviour {
                         // Clearing garage makes the next Update hide this overlay and show the
                         // touch controls again.
                         garage = false;
+                        garagegui_01 = false;
                         menugaragebutton = true;
                         // This sets the chosen car's static flag to true without clearing the
                         // other three here.
@@ -443,6 +444,7 @@ public class menugarage : MonoBehaviour {
                         CrashSound04.active = true;
 
                         garage = false;
+                        garagegui_02 = false;
                         menugaragebutton = true;
                         CarChange.select_car02 = true;
                         rotator_reclam.reclam_on_easy = true;
@@ -545,6 +547,7 @@ public class menugarage : MonoBehaviour {
                         CrashSound04.active = true;
 
                         garage = false;
+                        garagegui_03 = false;
                         menugaragebutton = true;
                         CarChange.select_car03 = true;
                         rotator_reclam.reclam_on_easy = true;
@@ -632,6 +635,7 @@ public class menugarage : MonoBehaviour {
                         CrashSound04.active = true;
 
                         garage = false;
+                        garagegui_04 = false;
                         menugaragebutton = true;
                         CarChange.select_car04 = true;
                         rotator_reclam.reclam_on_easy = true;

@@ -48,7 +48,8 @@ public class moneta : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other)
 	{
-		// Only these four car tags collect, and each pickup is destroyed so it pays once.
+		// Only these four car tags collect. Destroy waits for the frame's end, so each pickup also
+		// clears its flags and pays once.
 		if(other.CompareTag ("car01"))
 		{
 			if(money_change)
@@ -60,6 +61,7 @@ public class moneta : MonoBehaviour {
 			{
 				money.crystal1+=1.0f;
 			}
+			money_change=false;crystal_change=false;
 			Destroy(gameObject);
 		}
 		
@@ -73,6 +75,7 @@ public class moneta : MonoBehaviour {
 			{
 				money.crystal1+=1.0f;
 			}
+			money_change=false;crystal_change=false;
 			Destroy(gameObject);
 		}
 		
@@ -86,6 +89,7 @@ public class moneta : MonoBehaviour {
 			{
 				money.crystal1+=1.0f;
 			}
+			money_change=false;crystal_change=false;
 			Destroy(gameObject);
 		}
 		
@@ -99,6 +103,7 @@ public class moneta : MonoBehaviour {
 			{
 				money.crystal1+=1.0f;
 			}
+			money_change=false;crystal_change=false;
 			Destroy(gameObject);
 		}
 	}

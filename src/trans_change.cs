@@ -276,15 +276,15 @@ public class trans_change : MonoBehaviour {
 		
 		if(car04_transbool == 0f){
 			// Car04 does not use wheelcol_up or wheelcol_down. Its three heights are fixed here:
-			// -0.487, -0.693 and -0.487 for levels 0, 1 and 2, as the buy buttons set them.
+			// -0.487, -0.625 and -0.693 for levels 0, 1 and 2.
 			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
 		}
 		
 		if(car04_transbool == 1f){
-			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
+			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.625f,0f);
 		}
 		if(car04_transbool == 2f){
-			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
+			car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
 		}
 		
 		if(PlayerPrefs.HasKey("car04_WheelLVL")){
@@ -1102,7 +1102,7 @@ public class trans_change : MonoBehaviour {
 				
 				if(GUI.Button(new Rect((Screen.width/2) - 350,Screen.height/2 + 35,229,62),GUIAS_button1,"")){
 					if(money.money1 >= 150){
-						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
+						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.625f,0f);
 						car04_transbool = 1f;
 						PlayerPrefs.SetFloat("car04_TransLVL", car04_transbool);
 						money.money1 -= 150;
@@ -1116,7 +1116,7 @@ public class trans_change : MonoBehaviour {
 				
 				if(GUI.Button(new Rect((Screen.width/2) - 115,Screen.height/2 + 35,98,62),GUIAS_button2,"")){
 					if(money.crystal1 >= 1){
-						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
+						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.625f,0f);
 						car04_transbool = 1f;
 						PlayerPrefs.SetFloat("car04_TransLVL", car04_transbool);		
 						money.crystal1 -= 1;
@@ -1135,7 +1135,7 @@ public class trans_change : MonoBehaviour {
 				
 				if(GUI.Button(new Rect((Screen.width/2) - 350,Screen.height/2 + 105,229,62),GUIAS_button1,"")){
 					if(money.money1 >= 150){
-						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
+						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
 						car04_transbool = 2f;
 						PlayerPrefs.SetFloat("car04_TransLVL", car04_transbool);
 						money.money1 -= 150;
@@ -1148,7 +1148,7 @@ public class trans_change : MonoBehaviour {
 				
 				if(GUI.Button(new Rect((Screen.width/2) - 115,Screen.height/2 + 105,98,62),GUIAS_button2,"")){
 					if(money.crystal1 >= 1){
-						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.487f,0f);
+						car04_wheelcol.transform.localPosition = new Vector3(0f,-0.693f,0f);
 						car04_transbool = 2f;
 						PlayerPrefs.SetFloat("car04_TransLVL", car04_transbool);		
 						money.crystal1 -= 1;

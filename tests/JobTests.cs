@@ -123,6 +123,10 @@ public class JobTests
 		Assert.True(Obj("car01/EngineSound").active);
 		Near(new Vector3(1415.93f, -16.71f, 1942.24f), Local("car02"));
 		Assert.True(CarChange.select_car02 && !CarChange.select_car01);
+		CarChange.select_car01 = true;
+		Host.Wait(0.1f);
+		OpenGarage(1);
+		Assert.False(Drawn("GUIGarage_back")); // car 1's page alone, not car 2's as well
 	}
 
 	[Fact]

@@ -90,7 +90,7 @@ public class RuleTests
 	{
 		Start();
 		// "Поднять", then "Опустить"
-		foreach ((float buttonY, float height) in new[] { (425f, -0.693f), (495f, -0.487f) })
+		foreach ((float buttonY, float height) in new[] { (425f, -0.625f), (495f, -0.693f) })
 		{
 			Do("enter tyres car04");
 			Host.Wait(0.1f);
