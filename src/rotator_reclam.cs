@@ -27,10 +27,10 @@ public class rotator_reclam : MonoBehaviour {
 	
     void Start () {
 	
-		AdmobVNTIS_Interstitial _o=AdmobVNTIS_Interstitial._get();
+		AdmobVNTIS_Interstitial interstitial=AdmobVNTIS_Interstitial._get();
 		
-			if(_o!=null){
-				_o.OnAdOpened+= callThisMethodWhenAdOpened;
+			if(interstitial!=null){
+				interstitial.OnAdOpened+= callThisMethodWhenAdOpened;
 			}
 		
 		// Must run before Configure, which registers this zone; it overwrites the inspector
