@@ -28,7 +28,7 @@ public class ai_b : MonoBehaviour {
     private bool destroyyes = false;
     private bool destroyno = false;
     private bool arest = false;
-    private bool arestbegin = false;
+    private bool escaped = false;
     private bool ArestEnd = false;
 
 
@@ -109,7 +109,7 @@ public class ai_b : MonoBehaviour {
         WheelColliders.active = true;
 
         destroyyes = false;
-        arestbegin = false;
+        escaped = false;
         destroyno = true;
         ArestEnd = false;
         migalka.active = true;
@@ -204,7 +204,7 @@ public class ai_b : MonoBehaviour {
 
         if (Vector3.Distance(finih.position, transform.position) > 120)
         {
-            arestbegin = true;
+            escaped = true;
         }
     }
 
@@ -285,7 +285,7 @@ public class ai_b : MonoBehaviour {
             }
         }
         
-        if (arestbegin)
+        if (escaped)
         {
             GUI.skin = PoliceSkin;
 
