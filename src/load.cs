@@ -167,14 +167,14 @@ public class load : MonoBehaviour {
 		
 		// All axes are read before any car moves. Positions are local, so they are taken relative
 		// to each car's parent, and every prefab field must be assigned.
-		car01prefab.transform.localPosition =  new Vector3(PositionCar01.x, PositionCar01.y,PositionCar01.z);
-		car02prefab.transform.localPosition =  new Vector3(PositionCar02.x, PositionCar02.y,PositionCar02.z);
-		car03prefab.transform.localPosition =  new Vector3(PositionCar03.x, PositionCar03.y,PositionCar03.z);
-		car04prefab.transform.localPosition =  new Vector3(PositionCar04.x, PositionCar04.y,PositionCar04.z);
+		car01prefab.transform.localPosition =  PositionCar01;
+		car02prefab.transform.localPosition =  PositionCar02;
+		car03prefab.transform.localPosition =  PositionCar03;
+		car04prefab.transform.localPosition =  PositionCar04;
 		
-		car05prefab.transform.localPosition =  new Vector3(PositionCar05.x, PositionCar05.y,PositionCar05.z);
-		car06prefab.transform.localPosition =  new Vector3(PositionCar06.x, PositionCar06.y,PositionCar06.z);
-		car07prefab.transform.localPosition =  new Vector3(PositionCar07.x, PositionCar07.y,PositionCar07.z);
+		car05prefab.transform.localPosition =  PositionCar05;
+		car06prefab.transform.localPosition =  PositionCar06;
+		car07prefab.transform.localPosition =  PositionCar07;
 	}
 	
 	void Update () {

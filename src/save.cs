@@ -15,8 +15,6 @@ public class save : MonoBehaviour
 	private Vector3 PosCar03;
 	private Vector3 PosCar04;
 
-	private float moneysave;
-	private float briliantsave;
 	int random_reclam;
 	
 	/// <summary>
@@ -167,7 +165,7 @@ public class save : MonoBehaviour
 		// loads as (10, -13, 5).
 		if(PosCar01.y> -20.0f)
 		{
-		car01.transform.localPosition = new Vector3(PosCar01.x, PosCar01.y,PosCar01.z);
+		car01.transform.localPosition = PosCar01;
 		}
 		else
 		{
@@ -175,7 +173,7 @@ public class save : MonoBehaviour
 			}
 		if(PosCar02.y> -20.0f)
 		{
-		car02.transform.localPosition = new Vector3(PosCar02.x, PosCar02.y,PosCar02.z);
+		car02.transform.localPosition = PosCar02;
 		}
 		else
 		{
@@ -183,7 +181,7 @@ public class save : MonoBehaviour
 			}
 		if(PosCar03.y> -20.0f)
 		{
-		car03.transform.localPosition = new Vector3(PosCar03.x, PosCar03.y,PosCar03.z);
+		car03.transform.localPosition = PosCar03;
 		}
 		else
 		{
@@ -191,7 +189,7 @@ public class save : MonoBehaviour
 			}
 		if(PosCar04.y> -20.0f)
 		{
-		car04.transform.localPosition = new Vector3(PosCar04.x, PosCar04.y,PosCar04.z);
+		car04.transform.localPosition = PosCar04;
 		}
 		else
 		{
@@ -219,10 +217,8 @@ public class save : MonoBehaviour
 				PosCar03 = car03.transform.localPosition;
 				PosCar04 = car04.transform.localPosition;
 				
-				moneysave = money.money1;
-				briliantsave = money.crystal1;
-				PlayerPrefs.SetFloat("coins", moneysave);
-				PlayerPrefs.SetFloat("briliant", briliantsave);
+				PlayerPrefs.SetFloat("coins", money.money1);
+				PlayerPrefs.SetFloat("briliant", money.crystal1);
 				
 	PlayerPrefs.SetFloat("car01_benzin", car01.GetComponent<CarControllerV2>().Benzin);
 				PlayerPrefs.SetFloat("car02_benzin", car02.GetComponent<CarControllerV2>().Benzin);
