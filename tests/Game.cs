@@ -25,7 +25,7 @@ static class Game
 		Reset();
 		if (seed.HasValue) UnityEngine.Random.seed = seed.Value;
 		Engine.LoadLevel(1);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 	}
 
 	static void Reset()
@@ -61,11 +61,11 @@ static class Game
 	public static void OpenGarage(int page)
 	{
 		Press("button_garage");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		for (int i = 1; i < page; i++)
 		{
 			Press("GUIGarage_next");
-			Host.Wait(0.1f);
+			Host.Wait(Host.Step);
 		}
 	}
 

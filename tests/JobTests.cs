@@ -34,7 +34,7 @@ public class JobTests
 		Start();
 		Assert.True(Drawn("Деньги: 1000 $") && Drawn("Алмазы: 0"));
 		money.crystal1 = 12;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(Drawn("Алмазы: 12"));
 		Assert.Contains(Engine.Drawn, c => c.image != null && c.image.name == "GUIGarage_crystal" && c.rect.x == 690);
 	}
@@ -49,7 +49,7 @@ public class JobTests
 		Near(before + 25, Obj("coin1").transform.rotation.eulerAngles.y);
 		Do("enter coin1 car01");
 		Assert.InRange(money.money1, 1040, 1089);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Null(GameObject.Find("coin1"));
 	}
 
@@ -87,11 +87,11 @@ public class JobTests
 		Start();
 		money.money1 = 2500;
 		Do("enter buy_car02 car02");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.False(Drawn("Audi - 2500$ "));
 		Do("enter buy_car02 car01");
-		Host.Wait(0.1f);
-		string log = Log(() => { Press("Audi - 2500$ "); Host.Wait(0.1f); });
+		Host.Wait(Host.Step);
+		string log = Log(() => { Press("Audi - 2500$ "); Host.Wait(Host.Step); });
 		Assert.Equal(0, money.money1);
 		Assert.True(Get<menugarage>("menu_garage").car002);
 		Assert.Contains("AdColony: video shown", log);
@@ -111,20 +111,20 @@ public class JobTests
 		Assert.False(Obj("car01/EngineSound").active);
 		Near(new Vector3(989.29f, -16.10f, 697.23f), Local("car01"));
 		Press("GUIGarage_next");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Near(new Vector3(989.29f, -16.13f, 697.23f), Local("car02"));
 		Press("GUIGarage_exit"); // unlock for 30 crystals
 		Assert.Equal(0, money.crystal1);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Press("GUIGarage_exit"); // "В город!"
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(Get<CarControllerV2>("car02").enabled);
 		Assert.False(Get<CarControllerV2>("car01").enabled);
 		Assert.True(Obj("car01/EngineSound").active);
 		Near(new Vector3(1415.93f, -16.71f, 1942.24f), Local("car02"));
 		Assert.True(CarChange.select_car02 && !CarChange.select_car01);
 		CarChange.select_car01 = true;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		OpenGarage(1);
 		Assert.False(Drawn("GUIGarage_back")); // car 1's page alone, not car 2's as well
 	}
@@ -134,7 +134,7 @@ public class JobTests
 	{
 		Start();
 		Do("enter paint car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(460, 300); // "Красный" for 150 $
 		Color red = Get<color_change>("paint").redcolor;
 		Assert.Equal(red, Get<color_change>("paint").car01mat.color);
@@ -148,7 +148,7 @@ public class JobTests
 	{
 		Start();
 		Do("enter tyres car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(810, 385); // wheel set 2 for 300 $
 		Click(400, 425); // "Поднять" for 150 $
 		Assert.Equal(550, money.money1);
@@ -163,16 +163,16 @@ public class JobTests
 	{
 		Start();
 		Do("enter tuning car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(480, 345); // spoiler for 900 $
 		Assert.True(Obj("car01/spoiler").active);
 		Assert.Equal(100, money.money1);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(480, 345); // "Убрать"
 		Assert.False(Obj("car01/spoiler").active);
 		Assert.Equal(100, money.money1);
 		money.crystal1 = 2;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(900, 510); // window tint for 2 crystals
 		Restart();
 		Assert.Equal(Get<tuning_change>("tuning").tonirovka, Get<tuning_change>("tuning").car01_windowmat.color);
@@ -193,7 +193,7 @@ public class JobTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1100, money.money1);
 		Assert.True(Get<CarControllerV2>("car01").enabled && Get<CamManager>("Main Camera").enabled);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Null(GameObject.Find("police"));
 	}
 
@@ -216,7 +216,7 @@ public class JobTests
 		Start();
 		Press("btnTexture");
 		Near(new Vector3(0, 10, 0), Get<Rigidbody>("car01").velocity);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.False(Drawn("btnTexture"));
 	}
 
@@ -226,14 +226,14 @@ public class JobTests
 		Start();
 		string log = Log(() =>
 		{
-			for (int i = 0; i < 20; i++) { rotator_reclam.reclam_on_hard = true; Host.Wait(0.1f); }
+			for (int i = 0; i < 20; i++) { rotator_reclam.reclam_on_hard = true; Host.Wait(Host.Step); }
 		});
 		Assert.False(rotator_reclam.reclam_on_hard);
 		Assert.Contains("AdColony: video shown", log);
 		Assert.Contains("AdMob: interstitial shown", log);
 		rotator_reclam.reclam_money_on = true;
 		rotator_reclam.reclam_briliant_on = true;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Equal(1300, money.money1);
 		Assert.Equal(1, money.crystal1);
 	}
@@ -244,17 +244,17 @@ public class JobTests
 		Start();
 		money.money1 = 100;
 		Do("enter paint car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(460, 300);
 		Assert.True(shop.shop_active);
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Press("GUIShop_buymoney");
 		Press("GUIShop_buycry");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Equal(400, money.money1);
 		Assert.Equal(1, money.crystal1);
 		Press("GUIShop_close");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.False(Drawn("GUIShop_close"));
 	}
 

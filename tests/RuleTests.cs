@@ -10,11 +10,11 @@ public class RuleTests
 	{
 		Start();
 		money.crystal1 = 5000;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(Drawn("Алмазы: 999"));
 		Assert.Contains(Engine.Drawn, c => c.image != null && c.image.name == "GUIGarage_crystal" && c.rect.x == 710);
 		money.crystal1 = -3;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(Drawn("Алмазы: 0"));
 	}
 
@@ -38,7 +38,7 @@ public class RuleTests
 		money.money1 = 900;
 		money.crystal1 = 2;
 		Do("enter tuning car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Click(480, 345); // spoiler for 900 $
 		Assert.Equal(0, money.money1);
 		Assert.True(Obj("car01/spoiler").active);
@@ -51,7 +51,7 @@ public class RuleTests
 
 		money.money1 = 2499;
 		Do("enter buy_car02 car01");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Press("Audi - 2500$ ");
 		Assert.Equal(2499, money.money1);
 		Assert.False(Get<menugarage>("menu_garage").car002);
@@ -93,7 +93,7 @@ public class RuleTests
 		foreach ((float buttonY, float height) in new[] { (425f, -0.625f), (495f, -0.693f) })
 		{
 			Do("enter tyres car04");
-			Host.Wait(0.1f);
+			Host.Wait(Host.Step);
 			Click(400, buttonY);
 			Near(height, Local("car04/wheelcol").y);
 			Restart();
@@ -106,14 +106,14 @@ public class RuleTests
 	{
 		Start();
 		Do("spawn police");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		ai_b police = Get<ai_b>("police");
 		Do("hit police 20");
 		Assert.Equal(30, police.CurHealth);
 		Do("hit police 30");
 		Assert.Equal(28, police.CurHealth);
 		for (int i = 0; i < 5; i++) Do("hit police 60");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(Get<money>("Main Camera").enabled);
 		Press("button_arest");
@@ -131,7 +131,7 @@ public class RuleTests
 		ai_b police = Get<ai_b>("police");
 		Assert.InRange(police.aresttime, 6.9f, 7.1f);
 		Do("axis Vertical 1");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.Equal(5, police.aresttime);
 		Do("axis Vertical 0");
 		Host.Wait(4.8f);
@@ -153,7 +153,7 @@ public class RuleTests
 		Near(new Vector3(-318.02f, -17, 900), Local("car01"));
 		Near(new Vector3(1415.93f, -16.71f, 1942.24f), Local("car02"));
 		Press("GUIGarage_back");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Near(new Vector3(-51.53f, -17, 952.19f), Local("car03"));
 		Near(new Vector3(989.29f, -16.13f, 697.23f), Local("car02"));
 	}
@@ -168,7 +168,7 @@ public class RuleTests
 		Assert.True(shop.shop_active);
 		Assert.Equal(44, money.crystal1);
 		Press("GUIGarage_back");
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Press("GUIGarage_exit"); // car 2 costs 30
 		Assert.Equal(14, money.crystal1);
 		Restart();
@@ -181,11 +181,11 @@ public class RuleTests
 	{
 		Start();
 		CarChange.select_car04 = true;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(CarChange.select_car04 && !CarChange.select_car01 && !CarChange.select_car02 && !CarChange.select_car03);
 		Near(Obj("car04").transform.position + new Vector3(0, 3, -8), Obj("Main Camera").transform.position);
 		CarChange.select_car01 = true;
-		Host.Wait(0.1f);
+		Host.Wait(Host.Step);
 		Assert.True(CarChange.select_car01 && !CarChange.select_car04);
 	}
 
