@@ -87,7 +87,7 @@ namespace UnityEngine
 			foreach (Transform child in o.transform) Kill(child.gameObject);
 		}
 
-		internal static string F(float v) { return (MathF.Round(v, 3) + 0f).ToString("0.###", CultureInfo.InvariantCulture); }
+		internal static string Format(float v) { return (MathF.Round(v, 3) + 0f).ToString("0.###", CultureInfo.InvariantCulture); }
 	}
 
 	public static class Time

@@ -34,7 +34,7 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-		public override string ToString() { return "(" + Engine.F(x) + ", " + Engine.F(y) + ", " + Engine.F(z) + ")"; }
+		public override string ToString() { return "(" + Engine.Format(x) + ", " + Engine.Format(y) + ", " + Engine.Format(z) + ")"; }
 	}
 
 	public struct Quaternion
@@ -125,7 +125,7 @@ namespace UnityEngine
 		public Color(float r, float g, float b) : this(r, g, b, 1) { }
 		public static Color white { get { return new Color(1, 1, 1); } }
 		public static Color black { get { return new Color(0, 0, 0); } }
-		public override string ToString() { return "RGBA(" + Engine.F(r) + ", " + Engine.F(g) + ", " + Engine.F(b) + ", " + Engine.F(a) + ")"; }
+		public override string ToString() { return "RGBA(" + Engine.Format(r) + ", " + Engine.Format(g) + ", " + Engine.Format(b) + ", " + Engine.Format(a) + ")"; }
 	}
 
 	public struct Rect
@@ -133,7 +133,7 @@ namespace UnityEngine
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 		public bool Contains(Vector2 p) { return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height; }
-		public override string ToString() { return "(" + Engine.F(x) + "," + Engine.F(y) + "," + Engine.F(width) + "," + Engine.F(height) + ")"; }
+		public override string ToString() { return "(" + Engine.Format(x) + "," + Engine.Format(y) + "," + Engine.Format(width) + "," + Engine.Format(height) + ")"; }
 	}
 
 	public static class Mathf
