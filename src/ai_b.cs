@@ -278,10 +278,10 @@ public class ai_b : MonoBehaviour {
             {
                 // width and height shift the health bar away from the car's screen point; screen y
                 // is flipped because GUI coordinates start at the top.
-                Rect cubeRect = new Rect(position.x - width, Screen.height - position.y - height, 60, 15);
+                Rect barRect = new Rect(position.x - width, Screen.height - position.y - height, 60, 15);
 
                 GUI.Box(new Rect(position.x - width, Screen.height - position.y - height, 60 * HealthBarLen, 15), " ", GUI.skin.GetStyle("fon"));
-                GUI.Box(cubeRect, " ", GUI.skin.GetStyle("Bar"));
+                GUI.Box(barRect, " ", GUI.skin.GetStyle("Bar"));
             }
         }
         
